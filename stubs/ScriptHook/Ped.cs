@@ -58,7 +58,7 @@ namespace GTA
 
 		public Weapon CurrentType
 		{
-			get { return inSlot(SlotOf(held)) == held ? held : Weapon.UNARMED; }
+			get { return Owns(held) ? held : Weapon.UNARMED; }
 		}
 
 		public Items.Weapon Current
@@ -73,14 +73,13 @@ namespace GTA
 
 		public Items.Weapon FromType(Weapon type)
 		{
-			var weapon = InSlot(SlotOf(type));
-			return weapon.Type == type ? weapon : new Items.Weapon(this, None);
+			return Owns(type) ? InSlot(SlotOf(type)) : new Items.Weapon(this, None);
 		}
 
 		/// <summary>The ped holds the weapon, if it owns it.</summary>
 		public void Select(Weapon type)
 		{
-			if (type != None && inSlot(SlotOf(type)) == type)
+			if (Owns(type))
 				held = type;
 		}
 
@@ -104,6 +103,11 @@ namespace GTA
 		{
 			if (slots.TryGetValue(SlotOf(weapon.Type), out var owned) && owned == weapon)
 				slots.Remove(SlotOf(weapon.Type));
+		}
+
+		private bool Owns(Weapon type)
+		{
+			return type != None && inSlot(SlotOf(type)) == type;
 		}
 
 		private Items.Weapon InSlot(WeaponSlot slot)
