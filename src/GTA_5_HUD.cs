@@ -91,7 +91,8 @@ namespace ZalvoRia
 			float zoom = 80;
 			// With an aspect ratio of 16:9 (about 1.778), aspect becomes -(1.778 - 1.25) = -0.528,
 			// then -0.528 / (-0.528 * 80) = 1/80 = 0.0125. The ratio cancels out, so any ratio
-			// other than exactly 1.25 gives 0.0125.
+			// gives 0.0125. At exactly 1.25 aspect is 0, and 0 / 0 would give NaN, so it takes 1.
+			if (aspect == 0) aspect = 1;
 			aspect /= aspect * zoom;
 			
 			// Narrower screens below a ratio of 1.5 get double the offset, with its sign flipped

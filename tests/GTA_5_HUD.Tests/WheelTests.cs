@@ -25,6 +25,7 @@ namespace ZalvoRia
 		{
 			Directory.SetCurrentDirectory(home);
 			Game.TimeScale = 1f;
+			Game.Resolution = new Size(1920, 1080);
 			Game.Mouse.MovementPixel = Point.Empty;
 			Game.HeldGameKeys.Clear();
 			Console.SetOut(output);
@@ -207,6 +208,14 @@ namespace ZalvoRia
 			// No sniper rifle: neither its icon nor its ammo.
 			Assert.DoesNotContain(" at 0.5875,0.63 ", frame);
 			Assert.DoesNotContain(" at 0.5875,0.68 ", frame);
+
+			// At a ratio of exactly 1.25 the side columns still have a place.
+			Game.Resolution = new Size(1280, 1024);
+			var square = Start(Weapon.SHOTGUN_PUMP);
+			square.Press(Keys.Tab);
+			frame = Frame(square);
+			Assert.Contains("draw text \" / 30\" at ", frame);
+			Assert.DoesNotContain("NaN", frame);
 		}
 
 		[Fact]
