@@ -333,7 +333,7 @@ namespace ZalvoRia
 						default:
 							// Once a melee weapon is dropped, the next menu opens in fist mode,
 							// since the slot will be empty.
-							if( currentWeapon == Weapon.MELEE_BAT || (Player.Character.Weapons.inSlot(WeaponSlot.Melee) == Weapon.MELEE_KNIFE) || (Player.Character.Weapons.inSlot(WeaponSlot.Melee) == Weapon.MELEE_POOLCUE) )
+							if( currentWeapon == Weapon.MELEE_BAT || currentWeapon == Weapon.MELEE_KNIFE || currentWeapon == Weapon.MELEE_POOLCUE )
 								rodzajMelle = 1;
 						
 							AnimationSet animSet = new AnimationSet("gun@deagle");
