@@ -360,8 +360,8 @@ namespace ZalvoRia
 		
 		/// <summary>
 		/// This runs every tick while the menu is open. The accelerate and brake game keys step the
-		/// selection through sectors 0 to 8, wrapping around at both ends. Short waits slow the
-		/// stepping while a key is held.
+		/// selection through sectors 0 to 8, wrapping around at both ends; sector 8 only while the
+		/// parachute is offered. Short waits slow the stepping while a key is held.
 		/// </summary>
 		void Waiting(object sender, EventArgs x)
 		{
@@ -391,8 +391,8 @@ namespace ZalvoRia
                     zapamietaj = zapamietaj - 1;
                     Game.WaitInCurrentScript(40);
                 }
-                if (zapamietaj == -1) zapamietaj = 8;
-                if (zapamietaj == 9) zapamietaj = 0;
+                if (zapamietaj == -1) zapamietaj = paraSlot ? 8 : 7;
+                if (zapamietaj == 9 || (zapamietaj == 8 && !paraSlot)) zapamietaj = 0;
             }
 		}
 		
