@@ -542,6 +542,7 @@ namespace ZalvoRia
 				
                 if (developerIcon)
                 {
+                    e.Graphics.Scaling = FontScaling.Pixel;
                     e.Graphics.DrawText(
                         "X",
                         value.X + (Game.Resolution.Width / 2),
