@@ -540,19 +540,18 @@ namespace ZalvoRia
 					}
 				}
 				
+				// The debug marker and the sectors are drawn in pixel units. The scaling is switched
+				// to screen units before the icons and text are drawn, because their coordinates are
+				// fractions from 0 to 1.
+				e.Graphics.Scaling = FontScaling.Pixel;
+				
                 if (developerIcon)
                 {
-                    e.Graphics.Scaling = FontScaling.Pixel;
                     e.Graphics.DrawText(
                         "X",
                         value.X + (Game.Resolution.Width / 2),
                         value.Y + (Game.Resolution.Height / 2) - 20);
                 }
-				
-				// The sectors are drawn in pixel units. The scaling is switched to screen units
-				// before the icons and text are drawn, because their coordinates are fractions
-				// from 0 to 1.
-				e.Graphics.Scaling = FontScaling.Pixel;
 				
                 // While the drop key is held, the selected sector is tinted red to show that
                 // releasing the menu key will drop the held weapon.
