@@ -10,7 +10,7 @@ namespace ZalvoRia
     public class GTA_5_HUD : Script
     {
 		private bool Switch_ON_OFF, disableOldSwitching, noWeaponIcon, developerIcon, paraSlot;
-		private Texture backCircle, yourWeapon, paraChute, bat, knife, fist, glock, eagle, p44, microSMG, mp5, goldSMG, FN_P40;
+		private Texture backCircle, yourWeapon, paraChute, bat, knife, fist, glock, eagle, p44, microSMG, mp5, goldSMG, FN_P90;
 		private Texture berreta, pumpShotgun, AA12exp, AA12, ak47, m4, M249, sniper1, psg1, DSR, molotov, grenade;
 		private Texture sticky, rpg, grenadeL;
 		private float bronWidth, bronHeight, aspect;
@@ -18,7 +18,7 @@ namespace ZalvoRia
 		private int rodzajMelle = 1, zapamietaj, defaultZapamietaj, smoothCircleX, smoothCircleY;
 		private int ammoPistol, ammoShotgun, ammoSmg, ammoCarabin, ammoSniper, ammoHeavy, ammoThrow;
 
-		private string batName, knifeName, fistName, glockName, eagleName, p44Name, microSMGName, mp5Name, goldSMGName, FN_P40Name, winchName, berettaName, aa12Name, aa12expName, ak47Name, m4Name, M249Name, sniper1Name, psg1Name, DSRName, molotovName, grenadeName, stickyName, rpgName, grenadeLName, paraName;
+		private string batName, knifeName, fistName, glockName, eagleName, p44Name, microSMGName, mp5Name, goldSMGName, FN_P90Name, winchName, berettaName, aa12Name, aa12expName, ak47Name, m4Name, M249Name, sniper1Name, psg1Name, DSRName, molotovName, grenadeName, stickyName, rpgName, grenadeLName, paraName;
         private GTA.Font ammoFont;
 		
 		private Keys modKey;
@@ -59,7 +59,7 @@ namespace ZalvoRia
 					microSMGName = Settings.GetValueString("MICRO_UZI_NAME", "NAMES", "Micro Uzi");
 					mp5Name = Settings.GetValueString("SMG_NAME", "NAMES", "SW MP-10");
 					goldSMGName = Settings.GetValueString("GOLD_UZI_NAME", "NAMES", "IMI Uzi");
-					FN_P40Name = Settings.GetValueString("ASSAULT_SMG_NAME", "NAMES", "FN P90");
+					FN_P90Name = Settings.GetValueString("ASSAULT_SMG_NAME", "NAMES", "FN P90");
 					winchName = Settings.GetValueString("PUMP_SHOTGUN_NAME", "NAMES", "Winchester 1300");
 					berettaName = Settings.GetValueString("COMBAT_SHOTGUN_NAME", "NAMES", "Beretta 1201");
 					aa12Name = Settings.GetValueString("AA12_AUTOMATIC_NAME", "NAMES", "AA-12 Automatic");
@@ -120,7 +120,7 @@ namespace ZalvoRia
 			microSMG = new Texture (loadFile("./scripts/GTA_5_HUD/UZI.png"));
 			mp5 = new Texture (loadFile("./scripts/GTA_5_HUD/MP5.png"));
 			goldSMG = new Texture (loadFile("./scripts/GTA_5_HUD/TBOGT_UZI.png"));
-			FN_P40 = new Texture (loadFile("./scripts/GTA_5_HUD/P90.png"));
+			FN_P90 = new Texture (loadFile("./scripts/GTA_5_HUD/P90.png"));
 			berreta = new Texture (loadFile("./scripts/GTA_5_HUD/COMBAT_SHOT.png"));
 			pumpShotgun = new Texture (loadFile("./scripts/GTA_5_HUD/SHOTGUNSMALL.png"));
 			AA12exp = new Texture (loadFile("./scripts/GTA_5_HUD/AA12_EXP.png"));
@@ -1160,10 +1160,10 @@ namespace ZalvoRia
 				}
 				else if (Player.Character.Weapons.inSlot(WeaponSlot.SMG) == Weapon.SMG_ASSAULT)
 				{
-					e.Graphics.DrawSprite(FN_P40,(0.650f - aspect), (0.450f), bronWidth, bronHeight, 0.000000f);
+					e.Graphics.DrawSprite(FN_P90,(0.650f - aspect), (0.450f), bronWidth, bronHeight, 0.000000f);
 					if(zapamietaj == 0)
 					{
-						e.Graphics.DrawText(FN_P40Name, new RectangleF(0.5f, 0.35f, 0f, 0f), TextAlignment.Center | TextAlignment.NoClip, Color.WhiteSmoke, ammoFont);
+						e.Graphics.DrawText(FN_P90Name, new RectangleF(0.5f, 0.35f, 0f, 0f), TextAlignment.Center | TextAlignment.NoClip, Color.WhiteSmoke, ammoFont);
 					}
 				}
 				else if (Player.Character.Weapons.inSlot(WeaponSlot.SMG) == Weapon.SMG_GOLD)
