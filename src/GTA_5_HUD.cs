@@ -11,7 +11,7 @@ namespace ZalvoRia
     {
 		private bool Switch_ON_OFF, disableOldSwitching, noWeaponIcon, developerIcon, paraSlot;
 		private Texture backCircle, yourWeapon, paraChute, bat, knife, fist, glock, eagle, p44, microSMG, mp5, goldSMG, FN_P90;
-		private Texture berreta, pumpShotgun, AA12exp, AA12, ak47, m4, M249, sniper1, psg1, DSR, molotov, grenade;
+		private Texture beretta, pumpShotgun, AA12exp, AA12, ak47, m4, M249, sniper1, psg1, DSR, molotov, grenade;
 		private Texture sticky, rpg, grenadeL;
 		private float bronWidth, bronHeight, aspect;
 		
@@ -121,7 +121,7 @@ namespace ZalvoRia
 			mp5 = new Texture (loadFile("./scripts/GTA_5_HUD/MP5.png"));
 			goldSMG = new Texture (loadFile("./scripts/GTA_5_HUD/TBOGT_UZI.png"));
 			FN_P90 = new Texture (loadFile("./scripts/GTA_5_HUD/P90.png"));
-			berreta = new Texture (loadFile("./scripts/GTA_5_HUD/COMBAT_SHOT.png"));
+			beretta = new Texture (loadFile("./scripts/GTA_5_HUD/COMBAT_SHOT.png"));
 			pumpShotgun = new Texture (loadFile("./scripts/GTA_5_HUD/SHOTGUNSMALL.png"));
 			AA12exp = new Texture (loadFile("./scripts/GTA_5_HUD/AA12_EXP.png"));
 			AA12 = new Texture (loadFile("./scripts/GTA_5_HUD/AA12.png"));
@@ -1049,7 +1049,7 @@ namespace ZalvoRia
 				}
 				if(Player.Character.Weapons.inSlot(WeaponSlot.Shotgun) == Weapon.SHOTGUN_COMBATSHOTGUN)
 				{
-					e.Graphics.DrawSprite(berreta,(0.390f + aspect), (0.640f), bronWidth, bronHeight, 0.000000f);
+					e.Graphics.DrawSprite(beretta,(0.390f + aspect), (0.640f), bronWidth, bronHeight, 0.000000f);
 					if(zapamietaj == 3)
 					{
 						e.Graphics.DrawText(berettaName, new RectangleF(0.5f, 0.35f, 0f, 0f), TextAlignment.Center | TextAlignment.NoClip, Color.WhiteSmoke, ammoFont);
