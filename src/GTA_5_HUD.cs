@@ -337,15 +337,15 @@ namespace ZalvoRia
 								rodzajMelle = 1;
 						
 							AnimationSet animSet = new AnimationSet("gun@deagle");
-							String animDictionary = "discard";
+							String animName = "discard";
 							Function.Call("REQUEST_ANIMS", animSet.Name);
 							// A short throwing animation plays, skipped ahead to 30%. It gets 600
 							// ms before the weapon is emptied, forced out of the hand and removed
 							// from the inventory. Setting the ammo to 0 first means the dropped
 							// weapon comes with no rounds.
-							Function.Call("TASK_PLAY_ANIM_SECONDARY_UPPER_BODY", Player.Character, animDictionary, animSet.Name, 1f, 0, 1, 0, 0, 0);
+							Function.Call("TASK_PLAY_ANIM_SECONDARY_UPPER_BODY", Player.Character, animName, animSet.Name, 1f, 0, 1, 0, 0, 0);
 							Game.WaitInCurrentScript(100);
-							Function.Call("SET_CHAR_ANIM_CURRENT_TIME", Player.Character, animSet.Name, animDictionary, 0.3f);
+							Function.Call("SET_CHAR_ANIM_CURRENT_TIME", Player.Character, animSet.Name, animName, 0.3f);
 							Game.WaitInCurrentScript(600);
 							Function.Call("STOP_PED_WEAPON_FIRING_WHEN_DROPPED", Player.Character);
 							Player.Character.Weapons.Current.Ammo = 0;
